@@ -173,8 +173,8 @@ public class AppearDisappearSpirite : MonoBehaviour {
 			maskedSpriteTexture.Apply ();
 			break;
 		case ACTION.DISAPPEAR:
-			// Here the raw screen point is used, without subtracting the sprite's corner.
-			RelativepointPosition = new Vector2 (touchPos.x, touchPos.y);
+			// Screen point made relative to the sprite's bottom-left corner, as in APPEAR.
+			RelativepointPosition = new Vector2 (touchPos.x - rectPositionMin.x, touchPos.y - rectPositionMin.y);
 			for(int i = 0; i < dummyTexture.width; i ++)
 			{
 				for (int j = 0; j < dummyTexture.height; j ++)

@@ -13,7 +13,7 @@ public class ListnerObject : MonoBehaviour
 	/// Static, so all options share the selected main item and the busy flag.
 	/// </summary>
 	public static int MainItem;//main item
-	public static bool reachDestination;
+	public static bool reachDestination = true;
 
 	void Start () 
 	{
