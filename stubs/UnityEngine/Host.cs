@@ -35,7 +35,7 @@ namespace StandIn
         /// <summary>The key is released in the coming frame.</summary>
         public static void ReleaseKey(KeyCode key) => comingKeysUp.Add(key);
 
-        /// <summary>Runs one frame: physics triggers, Start, Update, due Invokes, then destroys and the level load.</summary>
+        /// <summary>Runs one frame: Start, physics triggers, Update, due Invokes, then destroys and the level load.</summary>
         public static void Frame()
         {
             Time.time += FrameTime;
@@ -43,13 +43,13 @@ namespace StandIn
             comingTouches.Clear();
             comingKeysUp.Clear();
 
-            Physics2D.SendTriggers();
             List<MonoBehaviour> live = Behaviours().ToList();
             foreach (MonoBehaviour b in live.Where(b => !b.started))
             {
                 b.started = true;
                 Call(b, "Start");
             }
+            Physics2D.SendTriggers();
             foreach (MonoBehaviour b in live.Where(Runs))
                 Call(b, "Update");
             foreach (var due in invokes.Where(i => i.due <= Time.time + 1e-4f).ToList())
