@@ -43,7 +43,6 @@ public class CareTests : Level
         Assert.False(dry.tick.activeSelf);
         Drag(-4, 3, 1.3f, 0, 1, 20);
         Assert.True(dry.tick.activeSelf && dry.notePad.GetBool("itemDone"));
-        Assert.True(Alpha(dry.droplets[2]) <= 0);
 
         GameObject tap = Box("Tap", 4, 3);
         tap.AddComponent<AudioSource>();

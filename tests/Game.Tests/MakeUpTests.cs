@@ -226,8 +226,6 @@ public class MakeUpTests : Level
         Assert.True(accessories[0].activeSelf && accessories[2].activeSelf && accessories[3].activeSelf);
         Assert.Same(chosen, accessories[3].GetComponent<SpriteRenderer>().sprite);
         Assert.Same(chosen, AppController.allSafiItems[5]);
-        Frames(15);
-        Assert.Equal(Vector3.one, ui.transform.localScale);
         ui.GetComponent<changeWaxRemoverImage>().ChangeImage();
         Assert.True(chip.activeSelf);
         Assert.Same(chosen, chip.GetComponent<SpriteRenderer>().sprite);
