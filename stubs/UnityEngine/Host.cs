@@ -30,7 +30,7 @@ namespace StandIn
 
         /// <summary>Sets a touch of the coming frame (in screen pixels); touches are listed in the order given.</summary>
         public static void Touch(TouchPhase phase, Vector2 screenPosition) =>
-            comingTouches.Add(new Touch { phase = phase, position = screenPosition, fingerId = comingTouches.Count });
+            comingTouches.Add(new Touch { phase = phase, position = screenPosition });
 
         /// <summary>The key is released in the coming frame.</summary>
         public static void ReleaseKey(KeyCode key) => comingKeysUp.Add(key);
@@ -43,7 +43,7 @@ namespace StandIn
             comingTouches.Clear();
             comingKeysUp.Clear();
 
-            List<MonoBehaviour> live = Behaviours().ToList();
+            List<MonoBehaviour> live = Live<MonoBehaviour>().ToList();
             foreach (MonoBehaviour b in live.Where(b => !b.started))
             {
                 b.started = true;
@@ -91,9 +91,6 @@ namespace StandIn
             Application.loadedLevel = 0;
             PlayerPrefs.Load();
         }
-
-        static IEnumerable<MonoBehaviour> Behaviours() =>
-            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled);
 
         static bool Runs(MonoBehaviour b) => b && b.enabled && b.gameObject.activeInHierarchy;
 
