@@ -34,7 +34,7 @@ public class Utility
 	/// </summary>
 	public static bool isClicked_2D(Collider2D collider)
 	{
-		return getTouched_Phase2D(0) == TouchPhase.Began && collider != null && Physics2D.OverlapPoint(getPositionVector2()) == collider;
+		return isTouched_2D(collider, TouchPhase.Began);
 	}
 
 	/// <summary>
@@ -42,7 +42,15 @@ public class Utility
 	/// </summary>
 	public static bool isClickedUp_2D(Collider2D collider)
 	{
-		return getTouched_Phase2D(0) == TouchPhase.Ended && collider != null && Physics2D.OverlapPoint(getPositionVector2()) == collider;
+		return isTouched_2D(collider, TouchPhase.Ended);
+	}
+
+	/// <summary>
+	/// Touch 0 is in that phase on this collider, the topmost under the finger.
+	/// </summary>
+	static bool isTouched_2D(Collider2D collider, TouchPhase phase)
+	{
+		return getTouched_Phase2D(0) == phase && collider != null && Physics2D.OverlapPoint(getPositionVector2()) == collider;
 	}
 
 	/// <summary>

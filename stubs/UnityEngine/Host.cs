@@ -130,6 +130,12 @@ namespace StandIn
             objects.Remove(go);
         }
 
+        /// <summary>Calls a method by name on every behaviour of the object that has one.</summary>
+        internal static void CallAll(GameObject go, string name, params object[] args)
+        {
+            foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToList()) Call(b, name, args);
+        }
+
         /// <summary>Calls a method by name on a behaviour, public or private, if it has one.</summary>
         internal static void Call(MonoBehaviour b, string name, params object[] args)
         {

@@ -80,9 +80,7 @@ namespace UnityEngine
         /// <summary>Calls the named method, public or private, on every behaviour of an active object.</summary>
         public void SendMessage(string methodName)
         {
-            if (!activeInHierarchy) return;
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
-                Host.Call(behaviour, methodName);
+            if (activeInHierarchy) Host.CallAll(this, methodName);
         }
 
         /// <summary>The first active object of that name.</summary>

@@ -62,8 +62,8 @@ namespace UnityEngine
                 {
                     Collider2D a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || !a.bounds.Intersects(b.bounds)) continue;
-                    foreach (MonoBehaviour m in a.gameObject.components.OfType<MonoBehaviour>().ToList()) Host.Call(m, "OnTriggerStay2D", b);
-                    foreach (MonoBehaviour m in b.gameObject.components.OfType<MonoBehaviour>().ToList()) Host.Call(m, "OnTriggerStay2D", a);
+                    Host.CallAll(a.gameObject, "OnTriggerStay2D", b);
+                    Host.CallAll(b.gameObject, "OnTriggerStay2D", a);
                 }
         }
     }
