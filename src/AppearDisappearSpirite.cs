@@ -148,9 +148,9 @@ public class AppearDisappearSpirite : MonoBehaviour {
 					// Brush centred on the touch: with a 32-wide brush and touch at x=100, columns
 					// 84 to 115 are covered. Width scaling is used for y too.
 					Vector2 pixelWisePoint = new Vector2(AppController.getRWidth(RelativepointPosition.x)-dummyTexture.width/2 + (i),AppController.getRWidth(RelativepointPosition.y)-dummyTexture.height/2 + j);
-					// Only fully opaque brush pixels count; coordinates must lie strictly inside
-					// the texture.
-					if(dummyTexture.GetPixel(i,j).a==1 &&(pixelWisePoint.x)<maskedSpriteTexture.width && pixelWisePoint.x>0 && pixelWisePoint.y<maskedSpriteTexture.height && pixelWisePoint.y>0 )
+					// Only fully opaque brush pixels count; the pixel written must lie strictly
+					// inside the texture.
+					if(dummyTexture.GetPixel(i,j).a==1 &&Mathf.CeilToInt(pixelWisePoint.x)<maskedSpriteTexture.width && pixelWisePoint.x>0 && Mathf.CeilToInt(pixelWisePoint.y)<maskedSpriteTexture.height && pixelWisePoint.y>0 )
 					{
 						if(!isMaskColor)
 						{
@@ -180,7 +180,7 @@ public class AppearDisappearSpirite : MonoBehaviour {
 				for (int j = 0; j < dummyTexture.height; j ++)
 				{
 					Vector2 pixelWisePoint = new Vector2(AppController.getRWidth(RelativepointPosition.x)-dummyTexture.width/2 + (i),AppController.getRWidth(RelativepointPosition.y)-dummyTexture.height/2 + j);
-					if(dummyTexture.GetPixel(i,j).a==1 && (pixelWisePoint.x)<maskedSpriteTexture.width && pixelWisePoint.x>0 && pixelWisePoint.y<maskedSpriteTexture.height && pixelWisePoint.y >0)
+					if(dummyTexture.GetPixel(i,j).a==1 && Mathf.CeilToInt(pixelWisePoint.x)<maskedSpriteTexture.width && pixelWisePoint.x>0 && Mathf.CeilToInt(pixelWisePoint.y)<maskedSpriteTexture.height && pixelWisePoint.y >0)
 					{
 						if(!isMaskColor)
 							colorPixel=maskedSpriteTexture.GetPixel(Mathf.CeilToInt(pixelWisePoint.x),Mathf.CeilToInt (pixelWisePoint.y));

@@ -24,6 +24,8 @@ public class backBtnForIos : MonoBehaviour {
 				creamDrag.IsCreamDone=false;
 				GemsPlacement.IsneklaceDone=false;
 				pinTreatMent.pinCount=0;
+				GemsPlacement.pincount=0;
+				HomeBtnAppearance.countTasks=0;
 				StoneDrag.s1=false;
 				StoneDrag.s2=false;
 				StoneDrag.s3=false;

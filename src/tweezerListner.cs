@@ -54,8 +54,8 @@ public class tweezerListner : MonoBehaviour
 	{
 		for(int a=0;a<tweezerApplications.Length;a++)
 		{
-			// Checks every item, so items already on the tray count again on each release.
-			if(tweezerApplications[a].GetComponent<Collider2D>().bounds.Intersects(tray.GetComponent<Collider2D>().bounds))
+			// Items already on the tray are skipped, so each counts once, when it lands.
+			if(tweezerApplications[a].transform.parent!=trayTransform && tweezerApplications[a].GetComponent<Collider2D>().bounds.Intersects(tray.GetComponent<Collider2D>().bounds))
 			{
 				tweezerApplications[a].transform.GetChild(0).gameObject.SetActive(false);
 				tweezerApplications[a].transform.parent=trayTransform;

@@ -104,7 +104,7 @@ public class CareTests : Level
             Touch(TouchPhase.Moved, 4, 0);
             Touch(TouchPhase.Ended, 4, 0);
             Assert.Same(tray.transform, pick.tweezerApplications[i].transform.parent);
-            Assert.Equal(i > 0, pick.tick.activeSelf);
+            Assert.Equal(i > 1, pick.tick.activeSelf);
         }
     }
 

@@ -244,7 +244,7 @@ public class MakeUpTests : Level
 
     AppearDisappearSpirite Picture(float x, float y, AppearDisappearSpirite.ACTION action, AppearDisappearSpirite.WORK_ON workOn)
     {
-        GameObject picture = Box("Picture", x, y), sponge = Box("Sponge", x, y, 0.5f);
+        GameObject picture = Box("Picture", x, y), sponge = Box("Sponge", x, y, 1);
         picture.GetComponent<SpriteRenderer>().sprite = NewSprite(100, 100, new Color(1, 0, 0, 1));
         AppearDisappearSpirite sprite = picture.AddComponent<AppearDisappearSpirite>();
         (sprite.action, sprite.workOn, sprite.spounge, sprite.dummyTexture) = (action, workOn, sponge, NewSprite(10, 10).texture);
@@ -262,6 +262,8 @@ public class MakeUpTests : Level
         Assert.Equal(new Color(1, 0, 0, 1), shown.GetPixel(50, 50));
         Assert.Equal(0, shown.GetPixel(50, 60).a);
         Assert.Equal(100, PixelCount(sprite));
+        Tap(2.495f, 1.2f);
+        Assert.Equal(0, shown.GetPixel(0, 70).a);
     }
 
     [Fact]
@@ -275,5 +277,7 @@ public class MakeUpTests : Level
         Assert.Equal(1, shown.GetPixel(50, 60).a);
         Assert.Equal(1, shown.GetPixel(5, 5).a);
         Assert.Equal(200, PixelCount(sprite));
+        Drag(-1.51f, 1.2f, -1.505f, 1.2f, 1);
+        Assert.Equal(1, shown.GetPixel(0, 70).a);
     }
 }

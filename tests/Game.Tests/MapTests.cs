@@ -89,14 +89,14 @@ public class MapTests : Level
     {
         noseAnimFunc.noseDone = pinsAnimFunc.acupunctureDone = StoneDrag.StoneDone = creamDrag.IsCreamDone = GemsPlacement.IsneklaceDone = true;
         StoneDrag.s1 = StoneDrag.s2 = StoneDrag.s3 = true;
-        pinTreatMent.pinCount = 5;
+        pinTreatMent.pinCount = GemsPlacement.pincount = HomeBtnAppearance.countTasks = 3;
     }
 
     static void AssertSpaCleared()
     {
         Assert.False(noseAnimFunc.noseDone || pinsAnimFunc.acupunctureDone || StoneDrag.StoneDone || creamDrag.IsCreamDone || GemsPlacement.IsneklaceDone);
         Assert.False(StoneDrag.s1 || StoneDrag.s2 || StoneDrag.s3);
-        Assert.Equal(0, pinTreatMent.pinCount);
+        Assert.Equal(0, pinTreatMent.pinCount + GemsPlacement.pincount + HomeBtnAppearance.countTasks);
     }
 
     [Fact]
