@@ -1,4 +1,4 @@
-// The lips painter: while paint mode is on, stamps the chosen brush in the chosen colour along the finger's drag on a runtime copy of its sprite.
+// The lips painter: while paint mode is on, stamps the chosen brush in the chosen colour along the finger's drag on the visible lips of a runtime copy of its sprite.
 using UnityEngine;
 
 public class AppearDisappearSpirite_Line_Box : MonoBehaviour
@@ -66,8 +66,8 @@ public class AppearDisappearSpirite_Line_Box : MonoBehaviour
 			{
 				int x = Mathf.CeilToInt(centre.x) - brushTexture.width / 2 + i;
 				int y = Mathf.CeilToInt(centre.y) - brushTexture.height / 2 + j;
-				//only opaque brush pixels, and only inside the sprite's box
-				if(brushTexture.GetPixel(i, j).a == 1 && x >= 0 && x < paintTexture.width && y >= 0 && y < paintTexture.height)
+				//only opaque brush pixels, and only visible pixels of the lips inside the sprite's box
+				if(brushTexture.GetPixel(i, j).a == 1 && x >= 0 && x < paintTexture.width && y >= 0 && y < paintTexture.height && paintTexture.GetPixel(x, y).a != 0)
 				{
 					paintTexture.SetPixel(x, y, paint);
 				}

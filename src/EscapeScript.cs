@@ -1,4 +1,4 @@
-// Main menu back key: opens the rate-us dialog (not yet rated) or the quit dialog; isRatus holds while one is open.
+// Main menu back key: opens the rate-us dialog (not yet rated, as stored) or the quit dialog; isRatus holds while one is open.
 using UnityEngine;
 
 public class EscapeScript : MonoBehaviour
@@ -6,6 +6,11 @@ public class EscapeScript : MonoBehaviour
 	public static bool isRatus;//a menu dialog is open: the menu buttons ignore taps
 	public GameObject rateDialog;
 	public GameObject quitDialog;
+
+	void Start()
+	{
+		AppController.alreadyRated = PlayerPrefs.GetInt("RateUs");
+	}
 
 	void Update()
 	{

@@ -34,10 +34,12 @@ namespace UnityEngine
         public Vector2 size = new Vector2(1, 1);
         public Vector2 offset;
 
+        /// <summary>Empty (centre and size zero) while the collider is off or its object inactive.</summary>
         public override Bounds bounds
         {
             get
             {
+                if (!enabled || !gameObject.activeInHierarchy) return new Bounds();
                 Vector3 scale = transform.lossyScale, position = transform.position;
                 return new Bounds(new Vector3(position.x + offset.x * scale.x, position.y + offset.y * scale.y, 0),
                     new Vector3(Mathf.Abs(size.x * scale.x), Mathf.Abs(size.y * scale.y), 0));

@@ -77,6 +77,8 @@ public class CareTests : Level
         Assert.False(AppController.isMagnified);
         Frames(120);
         Assert.False(injury.GetComponent<Renderer>().enabled || injury.GetComponent<Collider2D>().enabled || zoomer.activeSelf);
+        zoomer.SetActive(true);
+        Drag(-4, -3, 2, 2);
         Assert.Equal(0, cam.GetInteger("zoomedinjury"));
     }
 

@@ -152,7 +152,7 @@ public class MakeUpTests : Level
         lipStickListner lips = drop.AddComponent<lipStickListner>();
         (lips.lipStick, lips.mainItemBg, lips.LipsItemBg, lips.lipsItemScroller, lips.lipsZoomingScene) = (lipstick, bg, Obj("LipsBg"), Obj("LipsScroller"), zoom);
         GameObject painter = Box("Painter", 0, 0, 1, zoom), brush = Box("Brush", 3, -3, 1, zoom), colour = Obj("Red", 0, 0, 0, zoom), panel = Obj("Panel", 0, 0, 0, zoom);
-        painter.GetComponent<SpriteRenderer>().sprite = NewSprite(100, 100);
+        (painter.GetComponent<SpriteRenderer>().sprite = NewSprite(100, 100)).texture.SetPixel(50, 50, default);
         AppearDisappearSpirite_Line_Box paint = painter.AddComponent<AppearDisappearSpirite_Line_Box>();
         paint.paintColors = new[] { Color.white, new Color(1, 0, 0, 1) };
         changeBrushSize size = brush.AddComponent<changeBrushSize>();
@@ -178,7 +178,7 @@ public class MakeUpTests : Level
         Drag(-0.3f, 0, 0.3f, 0, 2);
         Texture2D painted = painter.GetComponent<SpriteRenderer>().sprite.texture;
         Assert.Equal(paint.paintColors[1], painted.GetPixel(35, 50));
-        Assert.Equal(paint.paintColors[1], painted.GetPixel(50, 50));
+        Assert.Equal(default, painted.GetPixel(50, 50));
         Assert.Equal(Color.white, painted.GetPixel(50, 60));
         Assert.Equal(Color.white, painted.GetPixel(10, 50));
         Tap(4, 3);

@@ -64,7 +64,7 @@ public class MenuTests : Level
     [Fact]
     public void QuitDialogTurnsMenuOffUntilItsCrossClosesIt()
     {
-        AppController.alreadyRated = 1;
+        PlayerPrefs.SetInt("RateUs", 1);
         Menu();
         Host.ReleaseKey(KeyCode.Escape);
         Frames(2);
@@ -217,6 +217,11 @@ public class MenuTests : Level
         Frames(10);
         Assert.Equal(4, Application.loadedLevel);
         Assert.True(overlay.color.a > 0.8f);
+        NewCamera().transform.position = new Vector3(3, 2, -10);
+        Frames(1);
+        Assert.Equal(new Vector3(3, 2, -9), overlay.transform.position);
+        Assert.Equal(10, overlay.transform.localScale.y);
+        Assert.True(overlay.sortingOrder > 0 && overlay.sprite.texture.GetPixel(0, 0) == Color.white);
         Frames(20);
         Assert.Null(GameObject.Find("AutoFade"));
         LevelUnlock.setLevelStatus(2);

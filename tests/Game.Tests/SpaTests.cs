@@ -25,6 +25,8 @@ public class SpaTests : Level
         Drag(-2, 0, 2, 0, 2, 60);
         Assert.False(skin.activeSelf);
         Assert.True(drag.mytick.activeSelf && drag.particles.activeSelf && creamDrag.IsCreamDone);
+        Touch(TouchPhase.Began, 2, 0);
+        Assert.True(drag.spray.activeSelf);
     }
 
     [Fact]
