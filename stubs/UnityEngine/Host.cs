@@ -92,7 +92,7 @@ namespace StandIn
             PlayerPrefs.Load();
         }
 
-        static bool Runs(MonoBehaviour b) => b && b.enabled && b.gameObject.activeInHierarchy;
+        static bool Runs(MonoBehaviour b) => b && b.isActiveAndEnabled;
 
         internal static IEnumerable<T> Live<T>() where T : Behaviour =>
             objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).Where(c => c.enabled);
@@ -105,7 +105,7 @@ namespace StandIn
                 b.awake = true;
                 Call(b, "Awake");
             }
-            if (b.enabled && b.gameObject.activeInHierarchy) Call(b, "OnEnable");
+            if (b.isActiveAndEnabled) Call(b, "OnEnable");
         }
 
         /// <summary>An object and those of its children that follow it became active or inactive in the hierarchy.</summary>

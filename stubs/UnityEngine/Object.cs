@@ -108,6 +108,9 @@ namespace UnityEngine
                     Host.Call(behaviour, value ? "OnEnable" : "OnDisable");
             }
         }
+
+        /// <summary>Enabled on an object active in the hierarchy.</summary>
+        internal bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour

@@ -39,7 +39,7 @@ namespace UnityEngine
         {
             get
             {
-                if (!enabled || !gameObject.activeInHierarchy) return new Bounds();
+                if (!isActiveAndEnabled) return new Bounds();
                 Vector3 scale = transform.lossyScale, position = transform.position;
                 return new Bounds(new Vector3(position.x + offset.x * scale.x, position.y + offset.y * scale.y, 0),
                     new Vector3(Mathf.Abs(size.x * scale.x), Mathf.Abs(size.y * scale.y), 0));
