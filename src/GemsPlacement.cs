@@ -25,8 +25,8 @@ public class GemsPlacement : MonoBehaviour
 
     Vector2 offset;
     /// <summary>
-    /// Shared by every GemsPlacement; five placements finish the necklace, after which it is set
-    /// back to zero.
+    /// Shared by every GemsPlacement; set to zero when the gems start, and five placements finish
+    /// the necklace, after which it is set back to zero.
     /// </summary>
     public static int pincount;
     public static bool IsneklaceDone;
@@ -43,6 +43,7 @@ public class GemsPlacement : MonoBehaviour
         // Remembered so the gem returns here whenever a drag ends.
         this.initialPosition = this.transform.position;
         IsneklaceDone = false;
+        pincount = 0;
     }
 
 

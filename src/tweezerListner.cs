@@ -30,11 +30,11 @@ public class tweezerListner : MonoBehaviour
 		for(int a=0;a<tweezerApplications.Length;a++)
 		{
 			// The child is a hint marker shown on items still to pick up while nothing is held.
-			if(!holdChk && tweezerApplications[a].GetComponent<SpriteRenderer>().enabled)
+			if(!holdChk && tweezerApplications[a].GetComponent<SpriteRenderer>().enabled && tweezerApplications[a].transform.parent!=trayTransform)
 			{
 				tweezerApplications[a].transform.GetChild(0).gameObject.SetActive(true);
 			}
-			if(tweezer.GetComponent<Collider2D>().bounds.Intersects(tweezerApplications[a].GetComponent<Collider2D>().bounds) && !holdChk)
+			if(tweezer.GetComponent<Collider2D>().bounds.Intersects(tweezerApplications[a].GetComponent<Collider2D>().bounds) && !holdChk && tweezerApplications[a].transform.parent!=trayTransform)
 			{
 				// Parents the item to the tweezer so it moves with the drag, at a fixed tip
 				// offset.
@@ -64,9 +64,8 @@ public class tweezerListner : MonoBehaviour
 				holdChk=false;
 				
 			}
-			// Sits inside the loop, so once count is 3 or more the tick and trigger fire on each
-			// pass.
-			if(count>=3)
+			// The tick and trigger fire once, the first time count reaches 3.
+			if(count>=3 && !tick.activeSelf)
 			{
 				tick.SetActive(true);
 				notePad.SetTrigger("itemDone");

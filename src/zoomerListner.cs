@@ -1,13 +1,15 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
-/// Each release over an injury zooms the camera to it; three hits finish the step after 3 seconds.
+/// Each release over an injury zooms the camera to it; three injuries found finish the step after 3 seconds.
 /// </summary>
 public class zoomerListner : MonoBehaviour 
 {
 	public Animator cam;
 	public GameObject[] allInjuries;
 	int count;
+	HashSet<GameObject> found = new HashSet<GameObject>();
 	public GameObject zoomer;
 	public GameObject tick;
 	public Animator notepad;
@@ -33,14 +35,15 @@ public class zoomerListner : MonoBehaviour
 		{
 			if(zoomer.GetComponent<Collider2D>().bounds.Intersects(allInjuries[a].GetComponent<Collider2D>().bounds))
 			{
-				// Counts every overlap on every release, so the same injury can count more than
-				// once.
-				count++;
+				// Each injury counts once, on the first release over it.
+				if(found.Add(allInjuries[a]))
+					count++;
 				AppController.isMagnified=true;
 				// The animator value is the index plus one, since zero means not zoomed.
 				cam.SetInteger("zoomedinjury",a+1);
 			}
-			if(count>=3)
+			// Fun is scheduled once.
+			if(count>=3 && !IsInvoking("Fun"))
 			{
 				Invoke("Fun",3);
 			}

@@ -119,6 +119,9 @@ namespace UnityEngine
 
         /// <summary>Calls the named method, public or private, after that much game time.</summary>
         public void Invoke(string methodName, float time) => Host.invokes.Add((this, methodName, Time.time + time));
+
+        /// <summary>A call of the named method is waiting.</summary>
+        public bool IsInvoking(string methodName) => Host.invokes.Exists(i => i.behaviour == this && i.method == methodName);
     }
 
     public class Transform : Component

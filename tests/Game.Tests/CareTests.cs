@@ -62,21 +62,21 @@ public class CareTests : Level
         GameObject zoomer = Box("Zoomer", -4, -3), lens = Obj("Lens"), injury = Box("Injury", 2, 2);
         Animator cam = Camera.main.GetComponent<Animator>();
         zoomerListner zoom = lens.AddComponent<zoomerListner>();
-        (zoom.cam, zoom.allInjuries, zoom.zoomer) = (cam, new[] { injury }, zoomer);
+        (zoom.cam, zoom.allInjuries, zoom.zoomer, zoom.tick) = (cam, new[] { injury }, zoomer, Obj("Tick"));
         zoomer.AddComponent<DragSafi>().otherCollider = lens;
         destroyInjury hurt = injury.AddComponent<destroyInjury>();
         (hurt.destroySprite, hurt.zoomer, hurt.cam) = (NewSprite(), zoomer, cam);
         Show(zoomer, lens, injury);
         Tap(2, 2);
         Assert.NotSame(hurt.destroySprite, injury.GetComponent<SpriteRenderer>().sprite);
-        Drag(-4, -3, 2, 2);
+        for (int i = 0; i < 3; i++) Drag(-4, -3, 2, 2);
         Assert.True(AppController.isMagnified);
         Assert.Equal(1, cam.GetInteger("zoomedinjury"));
         Tap(2, 2);
         Assert.Same(hurt.destroySprite, injury.GetComponent<SpriteRenderer>().sprite);
         Assert.False(AppController.isMagnified);
-        Frames(120);
-        Assert.False(injury.GetComponent<Renderer>().enabled || injury.GetComponent<Collider2D>().enabled || zoomer.activeSelf);
+        Frames(180);
+        Assert.False(injury.GetComponent<Renderer>().enabled || injury.GetComponent<Collider2D>().enabled || zoomer.activeSelf || zoom.tick.activeSelf);
         zoomer.SetActive(true);
         Drag(-4, -3, 2, 2);
         Assert.Equal(0, cam.GetInteger("zoomedinjury"));
@@ -106,6 +106,7 @@ public class CareTests : Level
             Touch(TouchPhase.Moved, 4, 0);
             Touch(TouchPhase.Ended, 4, 0);
             Assert.Same(tray.transform, pick.tweezerApplications[i].transform.parent);
+            Drag(-4, 0, 4, 0, 1);
             Assert.Equal(i > 1, pick.tick.activeSelf);
         }
     }

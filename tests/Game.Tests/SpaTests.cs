@@ -124,6 +124,7 @@ public class SpaTests : Level
             Show(gem, slot, place.dumyGem);
         }
         Show(main, necklace, click.neklaceHint, oldNecklace, board);
+        GemsPlacement.pincount = 3;
         Tap(0, 0);
         Assert.True(mini.activeSelf);
         Assert.False(main.activeSelf || click.neklaceHint.activeSelf || necklace.GetComponent<Collider2D>().enabled);
