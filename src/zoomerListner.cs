@@ -2,7 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// Each release over an injury zooms the camera to it; three injuries found finish the step after 3 seconds.
+/// Each release over an injury zooms the camera to it; three injuries found finish the step after 3
+/// seconds.
 /// </summary>
 public class zoomerListner : MonoBehaviour 
 {
